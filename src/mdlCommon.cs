@@ -3,6 +3,7 @@ namespace WebUpdateZ
 	using System;
 	using System.IO;
 	using System.Runtime.CompilerServices;
+	using System.Security.Principal;
 	using System.Windows.Forms;
 	using System.Data;
 	using Microsoft.VisualBasic;
@@ -10,6 +11,119 @@ namespace WebUpdateZ
 
     internal sealed partial class mdlCommon
     {
+    // 'メッセージボックスのタイトル
+    public const string PROJECT_NAME = "WebUpdateZ　";
+    public const string MSGTTL_ERR = PROJECT_NAME + "エラー";
+    // 'INSTDATEの書式（Conversions.ToDateで読み戻せる形式）
+    public const string FORMAT_DATETIME = "yyyy/MM/dd HH:mm:ss";
+
+    // 'サブジェクト情報
+    public struct SUBJECT_INFO
+    {
+        public string sSubjectNameEN;
+        public string sSubjectNameJP;
+        public string sUserLevel;
+        public string sUserLevelWindows;
+        public string sInitInstallDir;
+        public string sDatabaseDir;
+        public string sInitTempDir;
+        public string sInitTempDrive;
+        public string[] sDataDir;
+        public string sSourceDir;
+        public string sDefTemplate;
+        public string sZenbunKensakuPreView;
+        public string sInstallFlag;
+        public bool b2000, b2001, b2002, b2003, b2004, b2005, b2006, b2007, b2008;
+        public bool b2009, b2010, b2011, b2012, b2013, b2014, b2015, b2016, b2017;
+        public string sTestMakeOption;
+        public string sTestMakeHistory;
+        public int iTestMakeOrder;
+        public string sTestOutPutInfo;
+        public string sInitWpApp;
+        public int iUpdateMode;
+        public string sUpdateFile;
+        public string sUpdateYear;
+        public string sCompanyName;
+        public string sProductName;
+        public string sProductVersion;
+        public string sUserName;
+        public string sRegKey;
+        public string sSerialKey;
+        public DateTime dtInstallDate;
+        public bool bEnableRegDialog;
+        public bool bEnableNendoDialog;
+        public bool bShowDialogDocOpened;
+        public bool bShowDialogTrayClear;
+    }
+
+    // 'オプション画面の年度チェックボックス
+    public struct SET_OPTION
+    {
+        public CheckBox chk2000, chk2001, chk2002, chk2003, chk2004, chk2005, chk2006, chk2007, chk2008;
+        public CheckBox chk2009, chk2010, chk2011, chk2012, chk2013, chk2014, chk2015, chk2016, chk2017;
+    }
+
+    public static SUBJECT_INFO strctMySubject;
+
+    // 'プロキシ設定
+    public static bool pb_bUseProxy;
+    public static string pb_sProxyURL;
+    public static string pb_sProxyPort;
+    // '過去問データフォルダが存在しない年度
+    public static bool pb_bRefNone2006, pb_bRefNone2007, pb_bRefNone2008, pb_bRefNone2009, pb_bRefNone2010, pb_bRefNone2011;
+    public static bool pb_bRefNone2012, pb_bRefNone2013, pb_bRefNone2014, pb_bRefNone2015, pb_bRefNone2016, pb_bRefNone2017;
+
+    // 'SetRegValueUACで保存待ちの書き込み（キー, 値の名前, 値）
+    private static System.Collections.Generic.List<string[]> m_lstRegValueUAC = new System.Collections.Generic.List<string[]>();
+
+    // Gathers the registry writes that need an administrator and makes them together. bInit
+    // starts a new batch; a value name queues sValue under this edition's key of the subject (or
+    // its subkey sSubKey); no value name writes the batch, and false means a write failed.
+    public static bool SetRegValueUAC(bool bInit, bool bLocalMachine = true, string sSubKey = "", string sValueName = "", string sValue = "")
+    {
+        if (bInit)
+        {
+            m_lstRegValueUAC.Clear();
+            return true;
+        }
+        if (!string.IsNullOrEmpty(sValueName))
+        {
+            string sKey = (bLocalMachine ? "HKEY_LOCAL_MACHINE" : "HKEY_CURRENT_USER") + "\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN;
+            if (!string.IsNullOrEmpty(sSubKey))
+                sKey += "\\" + sSubKey;
+            m_lstRegValueUAC.Add(new string[] { sKey, sValueName, sValue });
+            return true;
+        }
+        try
+        {
+            foreach (string[] aWrite in m_lstRegValueUAC)
+                WebUpdateZ.My.MyProject.Computer.Registry.SetValue(aWrite[0], aWrite[1], aWrite[2]);
+            return true;
+        }
+        catch (System.Exception)
+        {
+            return false;
+        }
+    }
+
+    // '過去問データフォルダ存在チェック
+    public static bool IsExistDataDir(ref long lYear, ref string sDataDir)
+    {
+        return Directory.Exists(sDataDir);
+    }
+
+    [STAThread]
+    public static void Main(string[] args)
+    {
+        // 'コマンドライン：サブジェクト名（英）、サブジェクト名（日）
+        strctMySubject.sSubjectNameEN = (args.Length > 0) ? args[0] : "";
+        strctMySubject.sSubjectNameJP = (args.Length > 1) ? args[1] : "";
+        // 'Windowsのユーザーレベル
+        strctMySubject.sUserLevelWindows = new WindowsPrincipal(WindowsIdentity.GetCurrent()).IsInRole(WindowsBuiltInRole.Administrator) ? "admin" : "user";
+        ReadRegistry();
+        Application.Run(new frmOption());
+    }
+
     private static void ReadRegistry()
     {
         // Any exception in this block stops reading at that point. Fields after the failing read
