@@ -57,6 +57,19 @@ namespace WebUpdateZ.Tests
         }
 
         [Fact]
+        public void AnAdminIsToldWhenTheFoldersCannotBeSaved()
+        {
+            SetMachine("XAM2010", "InstallDir", Folder);
+            SetMachine("XAM2010", "DataDir03", DataFolder("2003"));
+            BlockMachineKey();
+
+            List<string> boxes = Run("admin", "Yes");
+
+            Assert.True(result);
+            Assert.Equal(new[] { mdlCommon.PROJECT_NAME + "科目　メッセージ", mdlCommon.MSGTTL_ERR }, boxes);
+        }
+
+        [Fact]
         public void AnAdminWhoAnswersNoChangesNothing()
         {
             PrepareOlderEditions();

@@ -59,5 +59,16 @@ namespace WebUpdateZ.Tests
             Assert.Equal(new DateTime(2020, 1, 2, 3, 4, 5), mdlCommon.strctMySubject.dtInstallDate);
             Assert.Equal("2020/01/02 03:04:05", GetMachine("XAM2017", "INSTDATE", "INFO"));
         }
+
+        [Fact]
+        public void SaysSoWhenTheInstallDateCannotBeSaved()
+        {
+            BlockMachineKey("INFO");
+
+            Assert.Equal(new[] { mdlCommon.MSGTTL_ERR }, Answering("OK", ReadRegistry));
+
+            Assert.True(DateTime.Now - mdlCommon.strctMySubject.dtInstallDate < TimeSpan.FromMinutes(1));
+            Assert.Equal("normal", mdlCommon.strctMySubject.sUserLevel);
+        }
     }
 }

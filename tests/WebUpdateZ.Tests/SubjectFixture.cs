@@ -19,6 +19,7 @@ namespace WebUpdateZ.Tests
     {
         protected readonly string Subject = "Test" + Guid.NewGuid().ToString("N");
         protected readonly string Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        private string blocked;
 
         protected SubjectFixture()
         {
@@ -28,6 +29,8 @@ namespace WebUpdateZ.Tests
 
         public void Dispose()
         {
+            if (blocked != null)
+                File.Delete(blocked);
             for (int year = 2002; year <= 2017; year++)
             {
                 Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\LANRILOR\XAM" + year + @"\" + Subject, false);
@@ -54,6 +57,16 @@ namespace WebUpdateZ.Tests
         protected object GetMachine(string edition, string name, string subKey = "")
         {
             return Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\LANRILOR\" + edition + @"\" + Key(subKey), name, null);
+        }
+
+        // Puts a file where Mono's machine store keeps the subject's XAM2017 key (or its subkey),
+        // so that writing the key fails as it does for a user who may not write the store.
+        protected void BlockMachineKey(string subKey = "")
+        {
+            string store = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") ?? "/etc/mono/registry";
+            blocked = Path.Combine(store, "LocalMachine", "software", "lanrilor", "xam2017", Key(subKey).Replace('\\', '/').ToLower());
+            Directory.CreateDirectory(Path.GetDirectoryName(blocked));
+            File.WriteAllText(blocked, "");
         }
 
         // A data folder that exists.
