@@ -44,7 +44,7 @@ namespace WebUpdateZ
                 // prompt and the registry writes. Any other value skips to the XAM2017 check,
                 // which only ticks years. A null sUserLevelWindows throws on ToLower and ends in
                 // the catch block, which returns false.
-                if (((string)strctMySubject.sUserLevelWindows.ToLower() == (string)"admin"))
+                if (strctMySubject.sUserLevelWindows.ToLower() == "admin")
                 {
 
                     // Collects the editions whose InstallDir is set, oldest first. The first one

@@ -299,7 +299,7 @@ namespace WebUpdateZ
             sValue = "" + WebUpdateZ.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TestMondaiOrder", "");
             // Val reads only the leading numeric part, so "12abc" gives 12 and "abc" gives 0. An
             // empty value also gives 0.
-            strctMySubject.iTestMakeOrder = ("" != sValue) ? Conversions.ToInteger((object)Conversion.Val(sValue)) : 0;
+            strctMySubject.iTestMakeOrder = ("" != sValue) ? Conversions.ToInteger(Conversion.Val(sValue)) : 0;
                 // 'テスト作成オプション（出力帳票情報）
             sValue = "" + WebUpdateZ.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "TestOutputInfo", "");
             // The default is an 8-character flag string, one character per output item.
@@ -310,7 +310,7 @@ namespace WebUpdateZ
             sValue = "" + WebUpdateZ.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "WebUpdateMode", "");
             // An empty value falls back to update mode 1. Non-numeric text becomes 0 through Val,
             // not 1.
-            strctMySubject.iUpdateMode = ("" != sValue) ? Conversions.ToInteger((object)Conversion.Val(sValue)) : 1;
+            strctMySubject.iUpdateMode = ("" != sValue) ? Conversions.ToInteger(Conversion.Val(sValue)) : 1;
                 // 'ウェブアップデートファイルフラグ（TBhakki,TBount,TFMeigara,TFKarte,TBTbl,TBMst,TBTest,TBBackup）
             sValue = "" + WebUpdateZ.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\LANRILOR\\XAM2017\\" + strctMySubject.sSubjectNameEN, "WebUpdateFile", "");
             // The default flag string holds one character per file named in the comment above, in
